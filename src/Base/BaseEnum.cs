@@ -1,0 +1,7 @@
+namespace PelviTec.EasyCue.Base
+{
+    public class BaseEnum
+    {
+
+    }
+}
