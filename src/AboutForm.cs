@@ -9,7 +9,7 @@ namespace PelviTec.EasyCue
     /// <summary>
     /// Summary description for About.
     /// </summary>
-    public class About : BaseForm
+    public partial class About : BaseForm
     {
         #region Controls ...
 
@@ -31,6 +31,15 @@ namespace PelviTec.EasyCue
         private System.Windows.Forms.Label ApplicationVersion;
         private System.Windows.Forms.Label CopyRight;
         #endregion
+
+        public About()
+        {
+            InitializeComponent();
+            this.ProductName.Text = SQForce.ProductName;
+            this.ApplicationVersion.Text = "Version " + SQForce.ProductVersion;
+            this.CopyRight.Text = SQApp.CopyRight;
+            this.ProductTitle.Text = SQApp.IsRegistered ? "Registered copy" : "Unregistered copy";
+        }
 
         /// <summary>
         /// Event of button OK.

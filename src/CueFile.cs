@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Data;
+using System.Collections.Generic;
 
 using Mozilla.NUniversalCharDet;
 using SQDirectory = System.IO.Directory;
@@ -99,7 +101,16 @@ namespace PelviTec.EasyCue.Common
         /// </summary>
         private string _DefaultPath;
 
+        // Columns of the track table, in the order of TrackBoxes.
+        private static readonly string[] TrackColumns = { "Title", "Performer", "Songwriter", "ISRC", "DataType", "PreGap", "Index0", "Index1", "PostGap", "DataFile" };
+
         #endregion
+
+        public EditTrack()
+        {
+            InitializeComponent();
+            Track_DataType.Items.AddRange(Enum.GetNames(typeof(DataType)));
+        }
 
         #region Properties method.
 
@@ -140,6 +151,90 @@ namespace PelviTec.EasyCue.Common
             set { _DefaultPath = value; }
         }
 
+        // Boxes that edit the columns of TrackColumns.
+        private Control[] TrackBoxes
+        {
+            get { return new Control[] { Record_Track_Title, Record_Track_Performer, txtTrackSongWriter, txtTrackISRC, Track_DataType, txtPreGap, txtIndex00, txtIndex01, txtPostGap, txtDataFile }; }
+        }
+
+        #endregion
+
+        #region Track and file list ..
+
+        /// <summary>
+        /// Load the track at Sequence from the data set.
+        /// </summary>
+        private void LoadTrackInformation()
+        {
+            DataRow row = CueDataSet.TrackDataTable.Rows[_Sequence];
+            _CurrentTrackID = (Guid)row["ID"];
+            for (int i = 0; i < TrackColumns.Length; i++)
+            {
+                TrackBoxes[i].Text = row[TrackColumns[i]].ToString();
+            }
+            cueFileInfo_03BindingSource.DataSource = CueDataSet;
+            RefreshFileFilter();
+        }
+
+        /// <summary>
+        /// Put the values into the track of CurrentTrackID.
+        /// </summary>
+        private void SaveTrackInformation()
+        {
+            DataRow row = CueDataSet.TrackDataTable.Rows.Find(_CurrentTrackID);
+            for (int i = 0; i < TrackColumns.Length; i++)
+            {
+                row[TrackColumns[i]] = TrackBoxes[i].Text;
+            }
+        }
+
+        /// <summary>
+        /// List the audio files of the default path whose types are ticked.
+        /// </summary>
+        private void RefreshFileFilter()
+        {
+            List<string> types = new List<string>();
+            foreach (CheckBox type in new CheckBox[] { MP3, WAV, APE, WMA, FLAC })
+            {
+                if (type.Checked)
+                {
+                    types.Add("." + type.Text);
+                }
+            }
+            CueDataSet.FileList.Clear();
+            foreach (string path in SQDirectory.GetFiles(_DefaultPath, "*", CatalogCheck.Checked ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly))
+            {
+                if (!types.Contains(Path.GetExtension(path).ToUpper()))
+                {
+                    continue;
+                }
+                string format = "", duration = "";
+                bool standard = false;
+                try
+                {
+                    using (TagLib.File media = TagLib.File.Create(path))
+                    {
+                        TagLib.Properties audio = media.Properties;
+                        int frames = (int)(audio.Duration.TotalSeconds * 75);
+                        format = audio.Description;
+                        duration = new Index(0, frames / 4500, frames / 75 % 60, frames % 75).ToString();
+                        standard = audio.AudioSampleRate == 44100 && audio.BitsPerSample == 16 && audio.AudioChannels == 2;
+                    }
+                }
+                catch (Exception)
+                {
+                    // A file that can not be read is listed without its format.
+                }
+                CueDataSet.FileList.Rows.Add(path, Path.GetFileName(path), CueDataSet.FileList.Rows.Count + 1, format, duration, standard);
+            }
+        }
+
+        // The data file as the cue names it: relative to the default path when it lies below it.
+        private string DataFileName(string FilePath)
+        {
+            return FilePath.StartsWith(_DefaultPath) ? FilePath.Substring(_DefaultPath.Length) : FilePath;
+        }
+
         #endregion
 
         #region Handling events ..
@@ -153,6 +248,7 @@ namespace PelviTec.EasyCue.Common
         // Button OK.
         private void btnOk_Click(object sender, EventArgs e)
         {
+            SaveTrackInformation();
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -162,6 +258,39 @@ namespace PelviTec.EasyCue.Common
         {
             this.DialogResult = DialogResult.Cancel;
             this.Close();
+        }
+
+        // Ask for the time of the box beside the button.
+        private void TimeButton_Click(object sender, EventArgs e)
+        {
+            TextBox box = sender == btnTrackIndex0 ? txtIndex00 : sender == btnTrackIndex1 ? txtIndex01 : sender == btnTrackPreGap ? txtPreGap : txtPostGap;
+            using (TextInputForm input = new TextInputForm())
+            {
+                input.FormText = box.Text;
+                if (input.ShowDialog(this) == DialogResult.OK)
+                {
+                    box.Text = input.FormText;
+                }
+            }
+        }
+
+        // Pick the data file.
+        private void btnBrowserWav_Click(object sender, EventArgs e)
+        {
+            BrowseWaveFile.InitialDirectory = _DefaultPath;
+            if (BrowseWaveFile.ShowDialog(this) == DialogResult.OK)
+            {
+                txtDataFile.Text = DataFileName(BrowseWaveFile.FileName);
+            }
+        }
+
+        // Take the file of the row as the data file.
+        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+            {
+                txtDataFile.Text = DataFileName((string)((DataRowView)cueFileInfo_03BindingSource[e.RowIndex])["FilePath"]);
+            }
         }
 
         // Refresh file list when file type was changed.

@@ -15,6 +15,10 @@ namespace PelviTec.EasyCue
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             PelviTec.EasyCue.SyriRex.ApplicationInfor.GetRegisterInformation();
+            if (!PelviTec.EasyCue.SyriRex.ApplicationInfor.IsRegistered)
+            {
+                new BuyNow().ShowDialog();
+            }
             if (args.Length > 0)
             {
                 OpenFileList.FileList = args;

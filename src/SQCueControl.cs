@@ -3,6 +3,8 @@ using System.IO;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Text;
+using System.Data;
+using System.Collections.Generic;
 using SQDirectory = System.IO.Directory;
 using Mozilla.NUniversalCharDet;
 using PelviTec.EasyCue.SyriRex;
@@ -80,6 +82,11 @@ namespace PelviTec.EasyCue.Common
 
         #endregion
 
+        public CueUserControl()
+        {
+            InitializeComponent();
+        }
+
         public string FileFullName
         {
             get { return _FileFullName; }
@@ -91,6 +98,14 @@ namespace PelviTec.EasyCue.Common
             {
                 return this.FileFullName.Substring(0, this.FileFullName.Length - this.ChildNodeName.Length);
             }
+        }
+
+        /// <summary>
+        /// Name of the cue file itself.
+        /// </summary>
+        public string ChildNodeName
+        {
+            get { return _FileName; }
         }
 
         /// <summary>
@@ -110,6 +125,7 @@ namespace PelviTec.EasyCue.Common
             private set
             {
                 _CueFileContent = value;
+                txtContent.Text = value;
             }
         }
 
@@ -273,6 +289,306 @@ namespace PelviTec.EasyCue.Common
             ReaTargetCueSheet_phase2(InputFileName, EncodingName);
         }
 
+        /// <summary>
+        /// Read the cue sheet; the default encoding asks for its charset to be detected.
+        /// </summary>
+        private void ReaTargetCueSheet_phase2(string InputFileName, Encoding EncodingName)
+        {
+            if (EncodingName == Encoding.Default)
+            {
+                byte[] data = File.ReadAllBytes(InputFileName);
+                CharsetListener listener = new CharsetListener();
+                UniversalDetector detector = new UniversalDetector(listener);
+                detector.HandleData(data, 0, data.Length);
+                detector.DataEnd();
+                if (listener.Charset != null && listener.Charset != "ASCII")
+                {
+                    EncodingName = Encoding.GetEncoding(listener.Charset);
+                }
+            }
+            _FileFullName = Path.GetFullPath(InputFileName);
+            _FileName = Path.GetFileName(_FileFullName);
+            _CueEncoding = EncodingName.WebName;
+            _Lines = File.ReadAllLines(InputFileName, EncodingName);
+            Title = Performer = Songwriter = Catalog = ISRC = CDTextFile = "";
+
+            List<Track> tracks = new List<Track>();
+            List<string> comments = new List<string>();
+            List<string> garbage = new List<string>();
+            List<Index> indices = new List<Index>();
+            Track track = new Track();
+            AudioFile dataFile = new AudioFile();
+            bool inTrack = false;
+            foreach (string line in _Lines)
+            {
+                string text = line.Trim();
+                int space = text.IndexOf(' ');
+                string key = space < 0 ? text.ToUpper() : text.Substring(0, space).ToUpper();
+                string value = space < 0 ? "" : text.Substring(space + 1).Trim();
+                string field = value.Trim('"');
+                string[] words = value.Split(' ');
+                try
+                {
+                    switch (key)
+                    {
+                        case "": break;
+                        case "REM": comments.Add(text); break;
+                        case "TITLE": if (inTrack) track.Title = field; else Title = field; break;
+                        case "PERFORMER": if (inTrack) track.Performer = field; else Performer = field; break;
+                        case "SONGWRITER": if (inTrack) track.Songwriter = field; else Songwriter = field; break;
+                        case "ISRC": if (inTrack) track.ISRC = field; else ISRC = field; break;
+                        case "CATALOG": Catalog = field; break;
+                        case "CDTEXTFILE": CDTextFile = field; break;
+                        case "FILE":
+                            int last = value.LastIndexOf(' ');
+                            dataFile = new AudioFile(value.Substring(0, last).Trim().Trim('"'), (FileType)Enum.Parse(typeof(FileType), value.Substring(last + 1)));
+                            break;
+                        case "TRACK":
+                            Track next = new Track();
+                            next.TrackNumber = Int32.Parse(words[0]);
+                            next.TrackDataType = (DataType)Enum.Parse(typeof(DataType), words[words.Length - 1].Replace('/', '_'));
+                            next.DataFile = dataFile;
+                            EndOfTrack(inTrack, ref track, tracks, comments, garbage, indices);
+                            track = next;
+                            inTrack = true;
+                            break;
+                        case "FLAGS":
+                            track.TrackFlags = Array.ConvertAll(words, delegate(string flag) { return (Flags)Enum.Parse(typeof(Flags), flag == "4CH" ? "CH4" : flag); });
+                            break;
+                        case "INDEX":
+                            indices.Add(Index.Parse(Int32.Parse(words[0]), words[words.Length - 1]));
+                            break;
+                        case "PREGAP": track.PreGap = Index.Parse(0, value); break;
+                        case "POSTGAP": track.PostGap = Index.Parse(0, value); break;
+                        default: garbage.Add(text); break;
+                    }
+                }
+                catch (Exception)
+                {
+                    // A line that can not be read is kept as garbage.
+                    garbage.Add(text);
+                }
+            }
+            EndOfTrack(inTrack, ref track, tracks, comments, garbage, indices);
+            _Tracks = tracks.ToArray();
+            txtCueFileName.Text = _FileName;
+            lblEncoding.Text = _CueEncoding;
+            RefreshEditBox();
+            RefreshTrackInformation();
+        }
+
+        // Hand the lines gathered so far to the sheet (before the first track) or to the track.
+        private void EndOfTrack(bool inTrack, ref Track track, List<Track> tracks, List<string> comments, List<string> garbage, List<Index> indices)
+        {
+            if (inTrack)
+            {
+                track.Comments = comments.ToArray();
+                track.Garbage = garbage.ToArray();
+                track.Indices = indices.ToArray();
+                tracks.Add(track);
+            }
+            else
+            {
+                Comments = comments.ToArray();
+                Garbage = garbage.ToArray();
+            }
+            comments.Clear();
+            garbage.Clear();
+            indices.Clear();
+        }
+
+        /// <summary>
+        /// Show the comments of the sheet and its tracks.
+        /// </summary>
+        private void RefreshBasicInformationEditBox()
+        {
+            txtBasicInformation.Text = JoinLines(_Comments, delegate(Track track) { return track.Comments; });
+        }
+
+        /// <summary>
+        /// Show the lines of the sheet and its tracks that were not understood.
+        /// </summary>
+        private void RefreshGarbageInformationEditBox()
+        {
+            txtGarbageInformation.Text = JoinLines(_Garbage, delegate(Track track) { return track.Garbage; });
+        }
+
+        private string JoinLines(string[] SheetLines, Converter<Track, string[]> TrackLines)
+        {
+            List<string> lines = new List<string>(SheetLines);
+            foreach (Track track in _Tracks)
+            {
+                lines.AddRange(TrackLines(track));
+            }
+            return String.Join(Environment.NewLine, lines.ToArray());
+        }
+
+        /// <summary>
+        /// Show the tracks in the grid and the cue text.
+        /// </summary>
+        public void RefreshTrackInformation()
+        {
+            int position = trackBindingSource.Position;
+            cueDataSet.TrackDataTable.Clear();
+            foreach (Track track in _Tracks)
+            {
+                cueDataSet.TrackDataTable.Rows.Add(Guid.NewGuid(), track.TrackNumber, track.TrackDataType.ToString(), track.Title, track.Performer, track.Songwriter, track.ISRC,
+                    GapText(track.PreGap), IndexText(track, 0), IndexText(track, 1), GapText(track.PostGap), FlagsText(track.TrackFlags), track.DataFile.FileName);
+            }
+            trackBindingSource.Position = position;
+            Content = ToString();
+        }
+
+        // Take the values of a row of the track table into the track.
+        private static void ReadTrackRow(DataRow Row, ref Track Track)
+        {
+            Track.Title = Row["Title"].ToString();
+            Track.Performer = Row["Performer"].ToString();
+            Track.Songwriter = Row["Songwriter"].ToString();
+            Track.ISRC = Row["ISRC"].ToString();
+            Track.TrackDataType = (DataType)Enum.Parse(typeof(DataType), Row["DataType"].ToString());
+            Track.PreGap = Index.Parse(0, Row["PreGap"].ToString());
+            Track.PostGap = Index.Parse(0, Row["PostGap"].ToString());
+            Track.Indices = SetIndex(SetIndex(Track.Indices, 0, Row["Index0"].ToString()), 1, Row["Index1"].ToString());
+            string file = Row["DataFile"].ToString();
+            if (file != Track.DataFile.FileName)
+            {
+                FileType type = Track.DataFile.FileType == FileType.MP3 ? FileType.WAVE : Track.DataFile.FileType;
+                Track.DataFile = new AudioFile(file, Path.GetExtension(file).ToUpper() == ".MP3" ? FileType.MP3 : type);
+            }
+        }
+
+        // Replace the index of that number; an empty text removes it.
+        private static Index[] SetIndex(Index[] Indices, int Number, string Text)
+        {
+            List<Index> list = new List<Index>(Indices);
+            list.RemoveAll(delegate(Index index) { return index.Number == Number; });
+            if (Text.Length > 0)
+            {
+                list.Add(Index.Parse(Number, Text));
+            }
+            list.Sort(delegate(Index a, Index b) { return a.Number.CompareTo(b.Number); });
+            return list.ToArray();
+        }
+
+        private static string IndexText(Track Track, int Number)
+        {
+            foreach (Index index in Track.Indices)
+            {
+                if (index.Number == Number)
+                {
+                    return index.ToString();
+                }
+            }
+            return "";
+        }
+
+        // A gap of no time is no gap.
+        private static string GapText(Index Gap)
+        {
+            return Gap.Minutes + Gap.Seconds + Gap.Frames == 0 ? "" : Gap.ToString();
+        }
+
+        private static string FlagsText(Flags[] TrackFlags)
+        {
+            return TrackFlags == null ? "" : String.Join(" ", Array.ConvertAll(TrackFlags, delegate(Flags flag) { return flag == Flags.CH4 ? "4CH" : flag.ToString(); }));
+        }
+
+        private static void AppendField(StringBuilder Text, string Indent, string Key, string Value, bool Quoted)
+        {
+            if (!String.IsNullOrEmpty(Value))
+            {
+                Text.AppendLine(Indent + Key + (Quoted ? " \"" + Value + "\"" : " " + Value));
+            }
+        }
+
+        /// <summary>
+        /// The cue text of the sheet.
+        /// </summary>
+        public override string ToString()
+        {
+            StringBuilder text = new StringBuilder();
+            foreach (string comment in _Comments)
+            {
+                text.AppendLine(comment);
+            }
+            AppendField(text, "", "CATALOG", Catalog, false);
+            AppendField(text, "", "CDTEXTFILE", CDTextFile, true);
+            AppendField(text, "", "PERFORMER", Performer, true);
+            AppendField(text, "", "SONGWRITER", Songwriter, true);
+            AppendField(text, "", "TITLE", Title, true);
+            AppendField(text, "", "ISRC", ISRC, false);
+            string file = null;
+            foreach (Track track in _Tracks)
+            {
+                if (track.DataFile.FileName != file)
+                {
+                    file = track.DataFile.FileName;
+                    text.AppendLine("FILE \"" + file + "\" " + track.DataFile.FileType);
+                }
+                text.AppendLine(String.Format("  TRACK {0:00} {1}", track.TrackNumber, track.TrackDataType.ToString().Replace('_', '/')));
+                foreach (string comment in track.Comments)
+                {
+                    text.AppendLine("    " + comment);
+                }
+                AppendField(text, "    ", "TITLE", track.Title, true);
+                AppendField(text, "    ", "PERFORMER", track.Performer, true);
+                AppendField(text, "    ", "SONGWRITER", track.Songwriter, true);
+                AppendField(text, "    ", "ISRC", track.ISRC, false);
+                AppendField(text, "    ", "FLAGS", FlagsText(track.TrackFlags), false);
+                AppendField(text, "    ", "PREGAP", GapText(track.PreGap), false);
+                foreach (Index index in track.Indices)
+                {
+                    text.AppendLine(String.Format("    INDEX {0:00} {1}", index.Number, index));
+                }
+                AppendField(text, "    ", "POSTGAP", GapText(track.PostGap), false);
+            }
+            return text.ToString();
+        }
+
+        /// <summary>
+        /// Write the cue text to the file in the encoding of the sheet; the file becomes the open one.
+        /// </summary>
+        public void SaveCueSheet(string FileName)
+        {
+            if (_FileFullName.Length == 0)
+            {
+                return;
+            }
+            Content = ToString();
+            File.WriteAllText(FileName, Content, Encoding.GetEncoding(_CueEncoding));
+            ReaTargetCueSheet(FileName, Encoding.GetEncoding(_CueEncoding));
+        }
+
+        /// <summary>
+        /// Read the sheet again in the encoding the user chooses.
+        /// </summary>
+        public void ChangeEncoding()
+        {
+            if (_FileFullName.Length == 0)
+            {
+                return;
+            }
+            using (ChangeEncodingForm form = new ChangeEncodingForm())
+            {
+                form.SelectedEncoding = _CueEncoding;
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    ReaTargetCueSheet(_FileFullName, Encoding.GetEncoding(form.SelectedEncoding));
+                }
+            }
+        }
+
+        private void GoToFirstRecord()
+        {
+            trackBindingSource.MoveFirst();
+        }
+
+        private void GoToLastRecord()
+        {
+            trackBindingSource.MoveLast();
+        }
+
         #endregion
 
         #endregion
@@ -297,6 +613,48 @@ namespace PelviTec.EasyCue.Common
         private void btnGoLast_Click(object sender, EventArgs e)
         {
             GoToLastRecord();
+        }
+
+        private void btnGoPrev_Click(object sender, EventArgs e)
+        {
+            trackBindingSource.MovePrevious();
+        }
+
+        private void btnGoNext_Click(object sender, EventArgs e)
+        {
+            trackBindingSource.MoveNext();
+        }
+
+        // Edit the current track.
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            if (trackBindingSource.Current == null)
+            {
+                return;
+            }
+            int sequence = cueDataSet.TrackDataTable.Rows.IndexOf(((DataRowView)trackBindingSource.Current).Row);
+            using (EditTrack editor = new EditTrack())
+            {
+                editor.Sequence = sequence;
+                editor.DefaultPath = CurrentDirectory;
+                editor.MaintenaceTittle = "Track " + _Tracks[sequence].TrackNumber;
+                editor.CueDataSet = cueDataSet;
+                if (editor.ShowDialog(this) == DialogResult.OK)
+                {
+                    ReadTrackRow(cueDataSet.TrackDataTable.Rows[sequence], ref _Tracks[sequence]);
+                    Content = ToString();
+                }
+            }
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            SaveCueSheet(_FileFullName);
+        }
+
+        private void btnChangeEncoding_Click(object sender, EventArgs e)
+        {
+            ChangeEncoding();
         }
 
         // Refresh information of Cue.

@@ -1,13 +1,16 @@
 using System;
 using System.Windows.Forms;
+using System.IO;
+using System.Data;
 using PelviTec.EasyCue.Base;
+using PelviTec.EasyCue.Common;
 
 namespace PelviTec.EasyCue
 {
     /// <summary>
     /// Main form of the application.
     /// </summary>
-    public class MainForm : BaseForm
+    public partial class MainForm : BaseForm
     {
         #region Controls ..
 
@@ -41,7 +44,131 @@ namespace PelviTec.EasyCue
 
         #endregion
 
+        public MainForm()
+        {
+            InitializeComponent();
+            ListCueFiles(OpenFileList.FileList);
+            if (OpenFileList.FileList.Length > 0)
+            {
+                cueUserControl.ReaTargetCueSheet(OpenFileList.FileList[0]);
+            }
+        }
+
+        // Fill the file list with the cue files.
+        private void ListCueFiles(string[] Files)
+        {
+            cueDataSet.FileList.Clear();
+            foreach (string file in Files)
+            {
+                cueDataSet.FileList.Rows.Add(Path.GetFullPath(file), Path.GetFileName(file), cueDataSet.FileList.Rows.Count + 1);
+            }
+        }
+
+        // List the cue files of the default path.
+        private void ListFolder()
+        {
+            if (cueUserControl.DefaultPath != null)
+            {
+                ListCueFiles(Directory.GetFiles(cueUserControl.DefaultPath, "*.cue"));
+            }
+        }
+
         #region Handling events ..
+
+        private void btnOpenFolder_Click(object sender, EventArgs e)
+        {
+            FolderBrowser.SelectedPath = cueUserControl.DefaultPath;
+            if (FolderBrowser.ShowDialog(this) == DialogResult.OK)
+            {
+                cueUserControl.DefaultPath = FolderBrowser.SelectedPath;
+                ListFolder();
+            }
+        }
+
+        private void btnOpenFile_Click(object sender, EventArgs e)
+        {
+            if (OpenCueFile.ShowDialog(this) == DialogResult.OK)
+            {
+                cueUserControl.ReaTargetCueSheet(OpenCueFile.FileName);
+            }
+        }
+
+        // Read the file list and the open file again.
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            ListFolder();
+            if (cueUserControl.FileFullName.Length > 0)
+            {
+                cueUserControl.ReaTargetCueSheet(cueUserControl.FileFullName, System.Text.Encoding.GetEncoding(cueUserControl.CueEncoding));
+            }
+        }
+
+        // Open the cue file picked in the list.
+        private void dgvFiles_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+            {
+                cueUserControl.ReaTargetCueSheet((string)((DataRowView)fileBindingSource[e.RowIndex])["FilePath"]);
+            }
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            cueUserControl.SaveCueSheet(cueUserControl.FileFullName);
+        }
+
+        private void btnSaveAs_Click(object sender, EventArgs e)
+        {
+            SaveCueFile.FileName = cueUserControl.ChildNodeName;
+            if (SaveCueFile.ShowDialog(this) == DialogResult.OK)
+            {
+                cueUserControl.SaveCueSheet(SaveCueFile.FileName);
+            }
+        }
+
+        private void menuChangeEncoding_Click(object sender, EventArgs e)
+        {
+            cueUserControl.ChangeEncoding();
+        }
+
+        // Set the performer and the songwriter, as ticked, on every track.
+        private void btnBatchModify_Click(object sender, EventArgs e)
+        {
+            using (BatchModify batch = new BatchModify())
+            {
+                batch.Performer = cueUserControl.Performer;
+                batch.SongWriter = cueUserControl.Songwriter;
+                if (batch.ShowDialog(this) == DialogResult.OK)
+                {
+                    Track[] tracks = cueUserControl.Tracks;
+                    for (int i = 0; i < tracks.Length; i++)
+                    {
+                        if (batch.EnablePerformer)
+                        {
+                            tracks[i].Performer = batch.Performer;
+                        }
+                        if (batch.EnableSongWriter)
+                        {
+                            tracks[i].Songwriter = batch.SongWriter;
+                        }
+                    }
+                    cueUserControl.RefreshTrackInformation();
+                }
+            }
+        }
+
+        private void btnAbout_Click(object sender, EventArgs e)
+        {
+            using (About about = new About())
+            {
+                about.ShowDialog(this);
+            }
+        }
+
+        private void btnExit_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
 
         // Suspend layout while the form is resized.
         private void MainForm_ResizeBegin(object sender, EventArgs e)

@@ -15,6 +15,35 @@ namespace PelviTec.EasyCue.Base
         private Int32 _Seconds;
         private Int32 _Frames;
 
+        public Index(Int32 Number, Int32 Minutes, Int32 Seconds, Int32 Frames)
+        {
+            _Number = Number;
+            _Minutes = Minutes;
+            _Seconds = Seconds;
+            _Frames = Frames;
+        }
+
+        /// <summary>
+        /// Read a time "mm:ss:ff"; an empty text gives a zero time.
+        /// </summary>
+        public static Index Parse(Int32 Number, string Text)
+        {
+            if (Text.Trim().Length == 0)
+            {
+                return new Index(Number, 0, 0, 0);
+            }
+            string[] parts = Text.Split(':');
+            return new Index(Number, Int32.Parse(parts[0]), Int32.Parse(parts[1]), Int32.Parse(parts[2]));
+        }
+
+        /// <summary>
+        /// The time as "mm:ss:ff".
+        /// </summary>
+        public override string ToString()
+        {
+            return String.Format("{0:00}:{1:00}:{2:00}", _Minutes, _Seconds, _Frames);
+        }
+
         #region Props get method.
 
         /// <summary>

@@ -1,3 +1,5 @@
+using System;
+using System.Text;
 using System.Windows.Forms;
 using PelviTec.EasyCue.Base;
 
@@ -6,7 +8,7 @@ namespace PelviTec.EasyCue.Common
 	/// <summary>
 	/// 改变cue文件编码格式。
 	/// </summary>
-	public class ChangeEncodingForm : BaseForm
+	public partial class ChangeEncodingForm : BaseForm
 	{
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Button Ok_btn;
@@ -17,6 +19,31 @@ namespace PelviTec.EasyCue.Common
 
 		// 选中的编码。
 		private string _SelectedEncoding;
+
+		public ChangeEncodingForm()
+		{
+			InitializeComponent();
+			foreach (EncodingInfo encoding in Encoding.GetEncodings())
+			{
+				FileEncoding.Items.Add(encoding.Name);
+			}
+		}
+
+		// 选中当前的编码。
+		private void ChangeEncodingForm_Load(object sender, EventArgs e)
+		{
+			FileEncoding.SelectedIndex = FileEncoding.FindStringExact(_SelectedEncoding);
+		}
+
+		private void Ok_btn_Click(object sender, EventArgs e)
+		{
+			_SelectedEncoding = FileEncoding.Text;
+		}
+
+		private void Help_btn_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show(this, "Choose the encoding in which the cue file is read again.", this.Text);
+		}
 
 		public string SelectedEncoding
 		{

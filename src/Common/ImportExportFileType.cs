@@ -118,6 +118,12 @@ namespace PelviTec.EasyCue.Common
 
 		#endregion
 
+		// Apply stays enabled only while at least one file type is selected.
+		private void AllFileTypeSelected()
+		{
+			this.Apply_FileType.Enabled = MP3 || WAVE || WMA || APE || FLAC;
+		}
+
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>

@@ -14,7 +14,7 @@ namespace PelviTec.EasyCue
 	/// <summary>
 	/// 购买对话框
 	/// </summary>
-	public class BuyNow : BaseForm
+	public partial class BuyNow : BaseForm
 	{
 		private IContainer components;
 		private WebBrowser webBrowser1;
@@ -24,6 +24,11 @@ namespace PelviTec.EasyCue
 		static BuyNow()
 		{
 			SQBase.Startup();
+		}
+
+		public BuyNow()
+		{
+			InitializeComponent();
 		}
 	}
 }

@@ -5,6 +5,7 @@ using System.Security;
 using System.Web;
 
 using PelviTec.EasyCue.SyriRex.Register;
+using PelviTec.EasyCue.SyriRex.Base;
 using PelviTec.EasyCue.Base;
 using PelviTec.EasyCue.Common;
 
@@ -28,6 +29,36 @@ namespace PelviTec.EasyCue.SyriRex
 		static ConfigerManager()
 		{
 			SQBase.Startup();
+		}
+
+		public ConfigerManager()
+		{
+			configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+		}
+
+		/// <summary>
+		/// 注册选项，没有时新建
+		/// </summary>
+		public RegisterOption RegisterOption
+		{
+			get
+			{
+				RegisterOption option = configuration.GetSection(RegisterOptionLocation) as RegisterOption;
+				if (option == null)
+				{
+					option = new RegisterOption();
+					configuration.Sections.Add(RegisterOptionLocation, option);
+				}
+				return option;
+			}
+		}
+
+		/// <summary>
+		/// 保存配置文件
+		/// </summary>
+		public void Save()
+		{
+			configuration.Save(ConfigurationSaveMode.Modified);
 		}
 	}
 }

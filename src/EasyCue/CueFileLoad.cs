@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using NUniversalCharDet;
 
 using PelviTec.EasyCue.Common;
 

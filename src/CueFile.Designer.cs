@@ -1,0 +1,193 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace PelviTec.EasyCue.Common
+{
+    partial class EditTrack
+    {
+        private void InitializeComponent()
+        {
+            this._SQTitle = new Label();
+            this.groupBox1 = new GroupBox();
+            this.label6 = new Label();
+            this.Record_Track_Title = new TextBox();
+            this.label5 = new Label();
+            this.Record_Track_Performer = new TextBox();
+            this.label24 = new Label();
+            this.txtTrackSongWriter = new TextBox();
+            this.label1 = new Label();
+            this.txtTrackISRC = new TextBox();
+            this.label2 = new Label();
+            this.Track_DataType = new ComboBox();
+            this.label4 = new Label();
+            this.txtDataFile = new TextBox();
+            this.btnBrowserWav = new Button();
+            this.label13 = new Label();
+            this.txtPreGap = new TextBox();
+            this.btnTrackPreGap = new Button();
+            this.label8 = new Label();
+            this.txtPostGap = new TextBox();
+            this.btnTrackPostGap = new Button();
+            this.label7 = new Label();
+            this.txtIndex00 = new TextBox();
+            this.btnTrackIndex0 = new Button();
+            this.label10 = new Label();
+            this.txtIndex01 = new TextBox();
+            this.btnTrackIndex1 = new Button();
+            this.groupBox2 = new GroupBox();
+            this.flowLayoutPanel1 = new FlowLayoutPanel();
+            this.MP3 = new CheckBox();
+            this.WAV = new CheckBox();
+            this.APE = new CheckBox();
+            this.WMA = new CheckBox();
+            this.FLAC = new CheckBox();
+            this.CatalogCheck = new CheckBox();
+            this.dataGridView1 = new DataGridView();
+            this.colFilePath = new DataGridViewTextBoxColumn();
+            this.colFormat = new DataGridViewTextBoxColumn();
+            this.colDurationAsString = new DataGridViewTextBoxColumn();
+            this.MediaIndex = new DataGridViewTextBoxColumn();
+            this.Standard = new DataGridViewTextBoxColumn();
+            this.cueFileInfo_03BindingSource = new BindingSource();
+            this.BrowseWaveFile = new OpenFileDialog();
+            this.btnOk = new Button();
+            this.Cancel = new Button();
+            this.SuspendLayout();
+            // _SQTitle
+            this._SQTitle.Font = new Font(this.Font, FontStyle.Bold);
+            this._SQTitle.Location = new Point(8, 8);
+            this._SQTitle.Size = new Size(400, 20);
+            // groupBox1
+            this.groupBox1.Location = new Point(8, 30);
+            this.groupBox1.Size = new Size(624, 160);
+            this.groupBox1.Text = "Track";
+            this.groupBox1.Controls.AddRange(new Control[] { this.label6, this.Record_Track_Title, this.label5, this.Record_Track_Performer, this.label24, this.txtTrackSongWriter, this.label1, this.txtTrackISRC,
+                this.label2, this.Track_DataType, this.label4, this.txtDataFile, this.btnBrowserWav, this.label13, this.txtPreGap, this.btnTrackPreGap, this.label8, this.txtPostGap, this.btnTrackPostGap,
+                this.label7, this.txtIndex00, this.btnTrackIndex0, this.label10, this.txtIndex01, this.btnTrackIndex1 });
+            this.label6.Location = new Point(8, 24);
+            this.label6.Text = "Title";
+            this.Record_Track_Title.Location = new Point(110, 22);
+            this.Record_Track_Title.Size = new Size(190, 20);
+            this.label5.Location = new Point(320, 24);
+            this.label5.Text = "Performer";
+            this.Record_Track_Performer.Location = new Point(420, 22);
+            this.Record_Track_Performer.Size = new Size(190, 20);
+            this.label24.Location = new Point(8, 50);
+            this.label24.Text = "Songwriter";
+            this.txtTrackSongWriter.Location = new Point(110, 48);
+            this.txtTrackSongWriter.Size = new Size(190, 20);
+            this.label1.Location = new Point(320, 50);
+            this.label1.Text = "ISRC";
+            this.txtTrackISRC.Location = new Point(420, 48);
+            this.txtTrackISRC.Size = new Size(190, 20);
+            this.label2.Location = new Point(8, 76);
+            this.label2.Text = "Data type";
+            this.Track_DataType.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.Track_DataType.Location = new Point(110, 74);
+            this.Track_DataType.Size = new Size(130, 21);
+            this.label4.Location = new Point(320, 76);
+            this.label4.Text = "Data file";
+            this.txtDataFile.Location = new Point(420, 74);
+            this.txtDataFile.Size = new Size(160, 20);
+            this.btnBrowserWav.Location = new Point(584, 73);
+            this.btnBrowserWav.Size = new Size(28, 22);
+            this.btnBrowserWav.Text = "...";
+            this.btnBrowserWav.Click += new System.EventHandler(this.btnBrowserWav_Click);
+            this.label13.Location = new Point(8, 102);
+            this.label13.Text = "PREGAP";
+            this.txtPreGap.Location = new Point(110, 100);
+            this.btnTrackPreGap.Location = new Point(214, 99);
+            this.btnTrackPreGap.Size = new Size(28, 22);
+            this.btnTrackPreGap.Text = "...";
+            this.btnTrackPreGap.Click += new System.EventHandler(this.TimeButton_Click);
+            this.label8.Location = new Point(320, 102);
+            this.label8.Text = "POSTGAP";
+            this.txtPostGap.Location = new Point(420, 100);
+            this.btnTrackPostGap.Location = new Point(524, 99);
+            this.btnTrackPostGap.Size = new Size(28, 22);
+            this.btnTrackPostGap.Text = "...";
+            this.btnTrackPostGap.Click += new System.EventHandler(this.TimeButton_Click);
+            this.label7.Location = new Point(8, 128);
+            this.label7.Text = "INDEX 00";
+            this.txtIndex00.Location = new Point(110, 126);
+            this.btnTrackIndex0.Location = new Point(214, 125);
+            this.btnTrackIndex0.Size = new Size(28, 22);
+            this.btnTrackIndex0.Text = "...";
+            this.btnTrackIndex0.Click += new System.EventHandler(this.TimeButton_Click);
+            this.label10.Location = new Point(320, 128);
+            this.label10.Text = "INDEX 01";
+            this.txtIndex01.Location = new Point(420, 126);
+            this.btnTrackIndex1.Location = new Point(524, 125);
+            this.btnTrackIndex1.Size = new Size(28, 22);
+            this.btnTrackIndex1.Text = "...";
+            this.btnTrackIndex1.Click += new System.EventHandler(this.TimeButton_Click);
+            // groupBox2
+            this.groupBox2.Location = new Point(8, 196);
+            this.groupBox2.Size = new Size(624, 270);
+            this.groupBox2.Text = "Audio files";
+            this.groupBox2.Controls.AddRange(new Control[] { this.dataGridView1, this.flowLayoutPanel1 });
+            this.flowLayoutPanel1.Dock = DockStyle.Top;
+            this.flowLayoutPanel1.Height = 28;
+            this.flowLayoutPanel1.Controls.AddRange(new Control[] { this.MP3, this.WAV, this.APE, this.WMA, this.FLAC, this.CatalogCheck });
+            this.MP3.Checked = true;
+            this.MP3.Text = "MP3";
+            this.MP3.CheckedChanged += new System.EventHandler(this.FileType_CheckedChanged);
+            this.WAV.Checked = true;
+            this.WAV.Text = "WAV";
+            this.WAV.CheckedChanged += new System.EventHandler(this.FileType_CheckedChanged);
+            this.APE.Checked = true;
+            this.APE.Text = "APE";
+            this.APE.CheckedChanged += new System.EventHandler(this.FileType_CheckedChanged);
+            this.WMA.Checked = true;
+            this.WMA.Text = "WMA";
+            this.WMA.CheckedChanged += new System.EventHandler(this.FileType_CheckedChanged);
+            this.FLAC.Checked = true;
+            this.FLAC.Text = "FLAC";
+            this.FLAC.CheckedChanged += new System.EventHandler(this.FileType_CheckedChanged);
+            this.CatalogCheck.Text = "Subfolders";
+            this.CatalogCheck.CheckedChanged += new System.EventHandler(this.CatalogCheck_CheckedChanged);
+            // dataGridView1
+            this.cueFileInfo_03BindingSource.DataMember = "FileList";
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.AutoGenerateColumns = false;
+            this.dataGridView1.Columns.AddRange(new DataGridViewColumn[] { this.colFilePath, this.colFormat, this.colDurationAsString, this.MediaIndex, this.Standard });
+            this.dataGridView1.DataSource = this.cueFileInfo_03BindingSource;
+            this.dataGridView1.Dock = DockStyle.Fill;
+            this.dataGridView1.ReadOnly = true;
+            this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView1_CellDoubleClick);
+            this.colFilePath.DataPropertyName = "FilePath";
+            this.colFilePath.HeaderText = "File";
+            this.colFilePath.Width = 250;
+            this.colFormat.DataPropertyName = "Format";
+            this.colFormat.HeaderText = "Format";
+            this.colDurationAsString.DataPropertyName = "DurationAsString";
+            this.colDurationAsString.HeaderText = "Duration";
+            this.colDurationAsString.Width = 70;
+            this.MediaIndex.DataPropertyName = "MediaIndex";
+            this.MediaIndex.HeaderText = "No.";
+            this.MediaIndex.Width = 40;
+            this.Standard.DataPropertyName = "Standard";
+            this.Standard.HeaderText = "CD standard";
+            this.Standard.Width = 80;
+            this.BrowseWaveFile.Filter = "Audio files|*.wav;*.mp3;*.ape;*.wma;*.flac|All files|*.*";
+            // buttons
+            this.btnOk.Location = new Point(476, 476);
+            this.btnOk.Text = "OK";
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            this.Cancel.Location = new Point(557, 476);
+            this.Cancel.Text = "Cancel";
+            this.Cancel.Click += new System.EventHandler(this.Cancel_Click);
+            // EditTrack
+            this.AcceptButton = this.btnOk;
+            this.CancelButton = this.Cancel;
+            this.ClientSize = new Size(640, 510);
+            this.Controls.AddRange(new Control[] { this._SQTitle, this.groupBox1, this.groupBox2, this.btnOk, this.Cancel });
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Edit track";
+            this.Load += new System.EventHandler(this.EditTrack_Load);
+            this.ResumeLayout(false);
+        }
+    }
+}
