@@ -172,7 +172,8 @@ namespace PelviTec.EasyCue.Common
             {
                 TrackBoxes[i].Text = row[TrackColumns[i]].ToString();
             }
-            cueFileInfo_03BindingSource.DataSource = CueDataSet;
+            cueFileInfo_03BindingSource.DataSource = CueDataSet.FileList;
+            dataGridView1.DataSource = cueFileInfo_03BindingSource;
             RefreshFileFilter();
         }
 

@@ -82,7 +82,7 @@ namespace PelviTec.EasyCue.Common
             this.tabPage2.Text = "Cue text";
             this.tabPage2.Controls.Add(this.txtContent);
             this.tabPage3.Text = "Other";
-            this.tabPage3.Controls.AddRange(new Control[] { this.txtGarbageInformation, this.label1, this.grpOther });
+            this.tabPage3.Controls.Add(this.grpOther);
             // grpBasic
             this.grpBasic.Dock = DockStyle.Top;
             this.grpBasic.Height = 130;
@@ -181,14 +181,15 @@ namespace PelviTec.EasyCue.Common
             this.txtContent.ReadOnly = true;
             this.txtContent.ScrollBars = ScrollBars.Both;
             // tabPage3
-            this.grpOther.Dock = DockStyle.Top;
-            this.grpOther.Height = 160;
+            this.grpOther.Dock = DockStyle.Fill;
             this.grpOther.Text = "Comments (REM)";
-            this.grpOther.Controls.Add(this.txtBasicInformation);
-            this.txtBasicInformation.Dock = DockStyle.Fill;
+            this.grpOther.Controls.AddRange(new Control[] { this.txtGarbageInformation, this.label1, this.txtBasicInformation });
+            this.txtBasicInformation.Dock = DockStyle.Top;
+            this.txtBasicInformation.Height = 150;
             this.label1.Dock = DockStyle.Top;
             this.label1.Text = "Lines not understood";
-            this.txtGarbageInformation.Dock = DockStyle.Fill;
+            this.txtGarbageInformation.Dock = DockStyle.Top;
+            this.txtGarbageInformation.Height = 150;
             // CueUserControl
             this.Controls.AddRange(new Control[] { this.tabControl1, this.toolStrip1 });
             this.Size = new Size(640, 480);
