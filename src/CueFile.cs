@@ -161,9 +161,7 @@ namespace PelviTec.EasyCue.Common
 
         #region Track and file list ..
 
-        /// <summary>
-        /// Load the track at Sequence from the data set.
-        /// </summary>
+        // Load the track at Sequence from the data set.
         private void LoadTrackInformation()
         {
             DataRow row = CueDataSet.TrackDataTable.Rows[_Sequence];
@@ -177,9 +175,7 @@ namespace PelviTec.EasyCue.Common
             RefreshFileFilter();
         }
 
-        /// <summary>
-        /// Put the values into the track of CurrentTrackID.
-        /// </summary>
+        // Put the values into the track of CurrentTrackID.
         private void SaveTrackInformation()
         {
             DataRow row = CueDataSet.TrackDataTable.Rows.Find(_CurrentTrackID);
@@ -189,9 +185,7 @@ namespace PelviTec.EasyCue.Common
             }
         }
 
-        /// <summary>
-        /// List the audio files of the default path whose types are ticked.
-        /// </summary>
+        // List the audio files of the default path whose types are ticked.
         private void RefreshFileFilter()
         {
             List<string> types = new List<string>();

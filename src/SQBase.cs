@@ -1,15 +1,11 @@
 namespace PelviTec.EasyCue
 {
-    /// <summary>
-    /// One-time start-up of the application.
-    /// </summary>
+    // One-time start-up of the application.
     public static class SQBase
     {
         private static bool _Started;
 
-        /// <summary>
-        /// The first call reads the registration information, later calls do nothing.
-        /// </summary>
+        // The first call reads the registration information, later calls do nothing.
         public static void Startup()
         {
             if (_Started)

@@ -100,9 +100,7 @@ namespace PelviTec.EasyCue.Common
             }
         }
 
-        /// <summary>
-        /// Name of the cue file itself.
-        /// </summary>
+        // Name of the cue file itself.
         public string ChildNodeName
         {
             get { return _FileName; }
@@ -289,9 +287,7 @@ namespace PelviTec.EasyCue.Common
             ReaTargetCueSheet_phase2(InputFileName, EncodingName);
         }
 
-        /// <summary>
-        /// Read the cue sheet; the default encoding asks for its charset to be detected.
-        /// </summary>
+        // Read the cue sheet; the default encoding asks for its charset to be detected.
         private void ReaTargetCueSheet_phase2(string InputFileName, Encoding EncodingName)
         {
             if (EncodingName == Encoding.Default)
@@ -397,17 +393,13 @@ namespace PelviTec.EasyCue.Common
             indices.Clear();
         }
 
-        /// <summary>
-        /// Show the comments of the sheet and its tracks.
-        /// </summary>
+        // Show the comments of the sheet and its tracks.
         private void RefreshBasicInformationEditBox()
         {
             txtBasicInformation.Text = JoinLines(_Comments, delegate(Track track) { return track.Comments; });
         }
 
-        /// <summary>
-        /// Show the lines of the sheet and its tracks that were not understood.
-        /// </summary>
+        // Show the lines of the sheet and its tracks that were not understood.
         private void RefreshGarbageInformationEditBox()
         {
             txtGarbageInformation.Text = JoinLines(_Garbage, delegate(Track track) { return track.Garbage; });
@@ -423,9 +415,7 @@ namespace PelviTec.EasyCue.Common
             return String.Join(Environment.NewLine, lines.ToArray());
         }
 
-        /// <summary>
-        /// Show the tracks in the grid and the cue text.
-        /// </summary>
+        // Show the tracks in the grid and the cue text.
         public void RefreshTrackInformation()
         {
             int position = trackBindingSource.Position;
@@ -502,9 +492,7 @@ namespace PelviTec.EasyCue.Common
             }
         }
 
-        /// <summary>
-        /// The cue text of the sheet.
-        /// </summary>
+        // The cue text of the sheet.
         public override string ToString()
         {
             StringBuilder text = new StringBuilder();
@@ -546,9 +534,7 @@ namespace PelviTec.EasyCue.Common
             return text.ToString();
         }
 
-        /// <summary>
-        /// Write the cue text to the file in the encoding of the sheet; the file becomes the open one.
-        /// </summary>
+        // Write the cue text to the file in the encoding of the sheet; the file becomes the open one.
         public void SaveCueSheet(string FileName)
         {
             if (_FileFullName.Length == 0)
@@ -556,13 +542,11 @@ namespace PelviTec.EasyCue.Common
                 return;
             }
             Content = ToString();
-            File.WriteAllText(FileName, Content, Encoding.GetEncoding(_CueEncoding));
-            ReaTargetCueSheet(FileName, Encoding.GetEncoding(_CueEncoding));
+            File.WriteAllText(FileName, Content, GetEncoding(_CueEncoding));
+            ReaTargetCueSheet(FileName, GetEncoding(_CueEncoding));
         }
 
-        /// <summary>
-        /// Read the sheet again in the encoding the user chooses.
-        /// </summary>
+        // Read the sheet again in the encoding the user chooses.
         public void ChangeEncoding()
         {
             if (_FileFullName.Length == 0)
@@ -574,9 +558,15 @@ namespace PelviTec.EasyCue.Common
                 form.SelectedEncoding = _CueEncoding;
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
-                    ReaTargetCueSheet(_FileFullName, Encoding.GetEncoding(form.SelectedEncoding));
+                    ReaTargetCueSheet(_FileFullName, GetEncoding(form.SelectedEncoding));
                 }
             }
+        }
+
+        // The encoding of that name as a copy of its own: the default encoding itself asks for detection.
+        public static Encoding GetEncoding(string Name)
+        {
+            return (Encoding)Encoding.GetEncoding(Name).Clone();
         }
 
         private void GoToFirstRecord()

@@ -99,7 +99,7 @@ namespace PelviTec.EasyCue
             ListFolder();
             if (cueUserControl.FileFullName.Length > 0)
             {
-                cueUserControl.ReaTargetCueSheet(cueUserControl.FileFullName, System.Text.Encoding.GetEncoding(cueUserControl.CueEncoding));
+                cueUserControl.ReaTargetCueSheet(cueUserControl.FileFullName, CueUserControl.GetEncoding(cueUserControl.CueEncoding));
             }
         }
 

@@ -1,8 +1,6 @@
 namespace PelviTec.EasyCue.Base
 {
-    /// <summary>
-    /// The FILE of a track.
-    /// </summary>
+    // The FILE of a track.
     public struct AudioFile
     {
         private string _FileName;

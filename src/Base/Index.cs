@@ -23,9 +23,7 @@ namespace PelviTec.EasyCue.Base
             _Frames = Frames;
         }
 
-        /// <summary>
-        /// Read a time "mm:ss:ff"; an empty text gives a zero time.
-        /// </summary>
+        // Read a time "mm:ss:ff"; an empty text gives a zero time.
         public static Index Parse(Int32 Number, string Text)
         {
             if (Text.Trim().Length == 0)
@@ -36,9 +34,7 @@ namespace PelviTec.EasyCue.Base
             return new Index(Number, Int32.Parse(parts[0]), Int32.Parse(parts[1]), Int32.Parse(parts[2]));
         }
 
-        /// <summary>
-        /// The time as "mm:ss:ff".
-        /// </summary>
+        // The time as "mm:ss:ff".
         public override string ToString()
         {
             return String.Format("{0:00}:{1:00}:{2:00}", _Minutes, _Seconds, _Frames);

@@ -4,9 +4,7 @@ using PelviTec.EasyCue.SyriRex.Register;
 
 namespace PelviTec.EasyCue.SyriRex
 {
-    /// <summary>
-    /// Registration information of the application and what About shows.
-    /// </summary>
+    // Registration information of the application and what About shows.
     public static class ApplicationInfor
     {
         private static string _RegisterCode;
@@ -29,9 +27,7 @@ namespace PelviTec.EasyCue.SyriRex
             get { return _LicenseType != SQLicenseType.Error; }
         }
 
-        /// <summary>
-        /// Copyright of the assembly.
-        /// </summary>
+        // Copyright of the assembly.
         public static string CopyRight
         {
             get
@@ -40,17 +36,13 @@ namespace PelviTec.EasyCue.SyriRex
             }
         }
 
-        /// <summary>
-        /// Read the register code from the config file.
-        /// </summary>
+        // Read the register code from the config file.
         public static void GetRegisterInformation()
         {
             _RegisterCode = new ConfigerManager().RegisterOption.RegisterCode;
         }
 
-        /// <summary>
-        /// Save the register code into the config file.
-        /// </summary>
+        // Save the register code into the config file.
         public static void SaveRegisterInformation()
         {
             ConfigerManager manager = new ConfigerManager();

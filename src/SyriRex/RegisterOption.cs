@@ -4,14 +4,10 @@ using PelviTec.EasyCue.Properties;
 
 namespace PelviTec.EasyCue.SyriRex.Register
 {
-    /// <summary>
-    /// Register option section of the config file.
-    /// </summary>
+    // Register option section of the config file.
     public class RegisterOption : OptionBase
     {
-        /// <summary>
-        /// Register code, by default the one of the settings.
-        /// </summary>
+        // Register code, by default the one of the settings.
         [ConfigurationProperty("RegisterCode")]
         public string RegisterCode
         {
