@@ -189,8 +189,10 @@ namespace EasyCue.Tests
         [Fact]
         public void StartShowsPurchaseThenMainWindowAboutAndExitSavesRegistration()
         {
-            string config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath, shown = null;
-            File.Delete(config);
+            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            config.Sections.Remove("RegisterOptionSection");
+            config.Save();
+            string shown = null;
             Answer<BuyNow>(buy =>
             {
                 Answer<MainForm>(main =>
@@ -204,7 +206,7 @@ namespace EasyCue.Tests
             });
             typeof(MainForm).Assembly.GetType("PelviTec.EasyCue.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new[] { Write("a.cue", Cue) } });
             Assert.Equal(ApplicationInfor.CopyRight + "Unregistered copy1", shown);
-            Assert.Contains(ApplicationInfor.RegisterCode, File.ReadAllText(config));
+            Assert.Contains("RegisterCode=\"" + ApplicationInfor.RegisterCode, File.ReadAllText(config.FilePath));
             ApplicationInfor.GetRegisterInformation();
             Assert.False(ApplicationInfor.IsRegistered);
         }
