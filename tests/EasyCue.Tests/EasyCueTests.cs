@@ -189,10 +189,8 @@ namespace EasyCue.Tests
         [Fact]
         public void StartShowsPurchaseThenMainWindowAboutAndExitSavesRegistration()
         {
-            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            config.Sections.Remove("RegisterOptionSection");
-            config.Save();
-            string shown = null;
+            string config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath, shown = null;
+            DateTime before = File.GetLastWriteTimeUtc(config);
             Answer<BuyNow>(buy =>
             {
                 Answer<MainForm>(main =>
@@ -206,7 +204,8 @@ namespace EasyCue.Tests
             });
             typeof(MainForm).Assembly.GetType("PelviTec.EasyCue.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new[] { Write("a.cue", Cue) } });
             Assert.Equal(ApplicationInfor.CopyRight + "Unregistered copy1", shown);
-            Assert.Contains("RegisterCode=\"" + ApplicationInfor.RegisterCode, File.ReadAllText(config.FilePath));
+            Assert.True(File.GetLastWriteTimeUtc(config) > before);
+            Assert.Contains("RegisterCode=\"" + ApplicationInfor.RegisterCode, File.ReadAllText(config));
             ApplicationInfor.GetRegisterInformation();
             Assert.False(ApplicationInfor.IsRegistered);
         }
