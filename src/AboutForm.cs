@@ -36,7 +36,7 @@ namespace PelviTec.EasyCue
         {
             InitializeComponent();
             this.ProductName.Text = SQForce.ProductName;
-            this.ApplicationVersion.Text = "Version " + SQForce.ProductVersion;
+            this.ApplicationVersion.Text = "Version " + typeof(About).Assembly.GetName().Version;
             this.CopyRight.Text = SQApp.CopyRight;
             this.ProductTitle.Text = SQApp.IsRegistered ? "Registered copy" : "Unregistered copy";
         }

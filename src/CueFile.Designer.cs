@@ -151,6 +151,7 @@ namespace PelviTec.EasyCue.Common
 			this.CatalogCheck.CheckedChanged += new System.EventHandler(this.CatalogCheck_CheckedChanged);
 			this.dataGridView1.AllowUserToAddRows = false;
 			this.dataGridView1.AutoGenerateColumns = false;
+			this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 			this.dataGridView1.Columns.AddRange(new DataGridViewColumn[] { this.colFilePath, this.colFormat, this.colDurationAsString, this.MediaIndex, this.Standard });
 			this.dataGridView1.Dock = DockStyle.Fill;
 			this.dataGridView1.ReadOnly = true;

@@ -16,12 +16,17 @@ using Xunit;
 
 namespace EasyCue.Tests
 {
-    public class EasyCueTests
+    public class EasyCueTests : IDisposable
     {
         const string Cue = "REM DATE 2001\nPERFORMER \"周杰伦\"\nTITLE \"范特西\"\nFILE \"a.wav\" WAVE\n TRACK 01 AUDIO\n TITLE \"爱在西元前\"\n FLAGS DCP 4CH\n INDEX 01 00:00:00\n"
             + " TRACK 02 AUDIO\n REM GAIN -3 dB\n TITLE \"爸我回来了\"\n PREGAP 00:02:00\n INDEX 00 03:50:00\n INDEX 01 03:52:10\n POSTGAP 00:01:00\nSTRANGE LINE\n";
         static readonly Encoding Gbk = Encoding.GetEncoding("gb18030");
         readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName + "/";
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
 
         string Write(string name, string text)
         {
