@@ -17,11 +17,6 @@ namespace PelviTec.EasyCue.SyriRex
             get { return _RegisterCode; }
         }
 
-        public static SQLicenseType LicenseType
-        {
-            get { return _LicenseType; }
-        }
-
         public static bool IsRegistered
         {
             get { return _LicenseType != SQLicenseType.Error; }
