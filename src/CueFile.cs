@@ -227,7 +227,8 @@ namespace PelviTec.EasyCue.Common
         // The data file as the cue names it: relative to the default path when it lies below it.
         private string DataFileName(string FilePath)
         {
-            return FilePath.StartsWith(_DefaultPath) ? FilePath.Substring(_DefaultPath.Length) : FilePath;
+            string folder = _DefaultPath.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            return FilePath.StartsWith(folder) ? FilePath.Substring(folder.Length) : FilePath;
         }
 
         #endregion

@@ -44,6 +44,9 @@ namespace PelviTec.EasyCue
 
         #endregion
 
+        // True between the first splitter moving event and the moved event.
+        private bool _SplitterMoving;
+
         public MainForm()
         {
             InitializeComponent();
@@ -185,12 +188,17 @@ namespace PelviTec.EasyCue
         // Suspend layout of cue control while the splitter moves.
         private void splitContainer1_SplitterMoving(object sender, SplitterCancelEventArgs e)
         {
-            cueUserControl.SuspendLayout();
+            if (!_SplitterMoving)
+            {
+                _SplitterMoving = true;
+                cueUserControl.SuspendLayout();
+            }
         }
 
         // Resume layout of cue control after the splitter moved.
         private void splitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
         {
+            _SplitterMoving = false;
             cueUserControl.ResumeLayout();
         }
 

@@ -167,6 +167,12 @@ namespace EasyCue.Tests
             main.GetType().GetMethod("dgvFiles_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, new DataGridViewCellEventArgs(0, row) });
             Assert.Equal(2, set.FileList.Rows.Count);
             Assert.Equal(a, cue.FileFullName);
+            foreach (string step in new[] { "Moving", "Moving", "Moving", "Moved" })
+            {
+                main.GetType().GetMethod("splitContainer1_Splitter" + step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, null });
+            }
+            F<SplitContainer>(main, "splitContainer1").SplitterDistance += 100;
+            Assert.Equal(cue.ClientSize.Width, F<Control>(cue, "tabControl1").Width);
         }
 
         [Fact]
