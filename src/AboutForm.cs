@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SQForce = System.Windows.Forms.Application;
 using PelviTec.EasyCue.Base;
 using SQApp = PelviTec.EasyCue.SyriRex.ApplicationInfor;
 
@@ -35,7 +34,7 @@ namespace PelviTec.EasyCue
         public About()
         {
             InitializeComponent();
-            this.ProductName.Text = SQForce.ProductName;
+            this.ProductName.Text = Application.ProductName;
             this.ApplicationVersion.Text = "Version " + typeof(About).Assembly.GetName().Version;
             this.CopyRight.Text = SQApp.CopyRight;
             this.ProductTitle.Text = SQApp.IsRegistered ? "Registered copy" : "Unregistered copy";

@@ -5,7 +5,6 @@ using System.Data;
 using System.Collections.Generic;
 
 using Mozilla.NUniversalCharDet;
-using SQDirectory = System.IO.Directory;
 
 using PelviTec.EasyCue.Base;
 
@@ -197,7 +196,7 @@ namespace PelviTec.EasyCue.Common
                 }
             }
             CueDataSet.FileList.Clear();
-            foreach (string path in SQDirectory.GetFiles(_DefaultPath, "*", CatalogCheck.Checked ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly))
+            foreach (string path in Directory.GetFiles(_DefaultPath, "*", CatalogCheck.Checked ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly))
             {
                 if (!types.Contains(Path.GetExtension(path).ToUpper()))
                 {

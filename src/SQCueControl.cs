@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Text;
 using System.Data;
 using System.Collections.Generic;
-using SQDirectory = System.IO.Directory;
 using Mozilla.NUniversalCharDet;
 using PelviTec.EasyCue.SyriRex;
 using PelviTec.EasyCue.Base;
