@@ -48,7 +48,7 @@ namespace PelviTec.EasyCue.Common
 			this.colDurationAsString = new DataGridViewTextBoxColumn();
 			this.MediaIndex = new DataGridViewTextBoxColumn();
 			this.Standard = new DataGridViewTextBoxColumn();
-			this.cueFileInfo_03BindingSource = new BindingSource();
+			this.fileListBindingSource = new BindingSource();
 			this.BrowseWaveFile = new OpenFileDialog();
 			this.btnOk = new Button();
 			this.Cancel = new Button();

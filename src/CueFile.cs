@@ -33,7 +33,7 @@ namespace PelviTec.EasyCue.Common
         private System.Windows.Forms.TextBox txtIndex01;
         private System.Windows.Forms.TextBox txtIndex00;
         private System.Windows.Forms.TextBox txtDataFile;
-        private System.Windows.Forms.BindingSource track_16BindingSource;
+        private System.Windows.Forms.BindingSource trackBindingSource;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.BindingNavigator bindingNavigator1;
@@ -42,7 +42,7 @@ namespace PelviTec.EasyCue.Common
         private System.Windows.Forms.ToolStripButton bindingNavigatorDeleteItem;
         private System.Windows.Forms.ToolStripButton bindingNavigatorMoveFirstItem;
         private System.Windows.Forms.ToolStripButton bindingNavigatorMovePreviousItem;
-        private System.Windows.Forms.ToolStripSeparator ToolSeparand13;
+        private System.Windows.Forms.ToolStripSeparator bindingNavigatorSeparator1;
         private System.Windows.Forms.ToolStripTextBox bindingNavigatorPositionItem;
         private System.Windows.Forms.ToolStripSeparator bindingNavigatorSeparator2;
         private System.Windows.Forms.ToolStripButton bindingNavigatorMoveNextItem;
@@ -74,7 +74,7 @@ namespace PelviTec.EasyCue.Common
         private System.Windows.Forms.Button btnBrowserWav;
         private System.Windows.Forms.Button btnTrackPostGap;
         private System.Windows.Forms.Button btnTrackPreGap;
-        private System.Windows.Forms.BindingSource cueFileInfo_03BindingSource;
+        private System.Windows.Forms.BindingSource fileListBindingSource;
         private System.Windows.Forms.Button btnTrackIndex1;
         private System.Windows.Forms.DataGridViewTextBoxColumn colFilePath;
         private System.Windows.Forms.DataGridViewTextBoxColumn colFormat;
@@ -169,8 +169,8 @@ namespace PelviTec.EasyCue.Common
             {
                 TrackBoxes[i].Text = row[TrackColumns[i]].ToString();
             }
-            cueFileInfo_03BindingSource.DataSource = CueDataSet.FileList;
-            dataGridView1.DataSource = cueFileInfo_03BindingSource;
+            fileListBindingSource.DataSource = CueDataSet.FileList;
+            dataGridView1.DataSource = fileListBindingSource;
             RefreshFileFilter();
         }
 
@@ -284,7 +284,7 @@ namespace PelviTec.EasyCue.Common
         {
             if (e.RowIndex >= 0)
             {
-                txtDataFile.Text = DataFileName((string)((DataRowView)cueFileInfo_03BindingSource[e.RowIndex])["FilePath"]);
+                txtDataFile.Text = DataFileName((string)((DataRowView)fileListBindingSource[e.RowIndex])["FilePath"]);
             }
         }
 
