@@ -272,22 +272,22 @@ namespace PelviTec.EasyCue.Common
         /// Read target cue sheet with default encoding.
         /// </summary>
         /// <param name="InputFileName"></param>
-        public void ReaTargetCueSheet(string InputFileName)
+        public void ReadTargetCueSheet(string InputFileName)
         {
-            ReaTargetCueSheet(InputFileName, Encoding.Default);
+            ReadTargetCueSheet(InputFileName, Encoding.Default);
         }
 
         /// <summary>
         /// Read target cue sheet with specified encoding.
         /// </summary>
         /// <param name="InputFileName"></param>
-        public void ReaTargetCueSheet(string InputFileName, Encoding EncodingName)
+        public void ReadTargetCueSheet(string InputFileName, Encoding EncodingName)
         {
-            ReaTargetCueSheet_phase2(InputFileName, EncodingName);
+            LoadCueSheet(InputFileName, EncodingName);
         }
 
         // Read the cue sheet; the default encoding asks for its charset to be detected.
-        private void ReaTargetCueSheet_phase2(string InputFileName, Encoding EncodingName)
+        private void LoadCueSheet(string InputFileName, Encoding EncodingName)
         {
             if (EncodingName == Encoding.Default)
             {
@@ -542,7 +542,7 @@ namespace PelviTec.EasyCue.Common
             }
             Content = ToString();
             File.WriteAllText(FileName, Content, GetEncoding(_CueEncoding));
-            ReaTargetCueSheet(FileName, GetEncoding(_CueEncoding));
+            ReadTargetCueSheet(FileName, GetEncoding(_CueEncoding));
         }
 
         // Read the sheet again in the encoding the user chooses.
@@ -557,7 +557,7 @@ namespace PelviTec.EasyCue.Common
                 form.SelectedEncoding = _CueEncoding;
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
-                    ReaTargetCueSheet(_FileFullName, GetEncoding(form.SelectedEncoding));
+                    ReadTargetCueSheet(_FileFullName, GetEncoding(form.SelectedEncoding));
                 }
             }
         }

@@ -53,7 +53,7 @@ namespace PelviTec.EasyCue
             ListCueFiles(OpenFileList.FileList);
             if (OpenFileList.FileList.Length > 0)
             {
-                cueUserControl.ReaTargetCueSheet(OpenFileList.FileList[0]);
+                cueUserControl.ReadTargetCueSheet(OpenFileList.FileList[0]);
             }
         }
 
@@ -92,7 +92,7 @@ namespace PelviTec.EasyCue
         {
             if (OpenCueFile.ShowDialog(this) == DialogResult.OK)
             {
-                cueUserControl.ReaTargetCueSheet(OpenCueFile.FileName);
+                cueUserControl.ReadTargetCueSheet(OpenCueFile.FileName);
             }
         }
 
@@ -102,7 +102,7 @@ namespace PelviTec.EasyCue
             ListFolder();
             if (cueUserControl.FileFullName.Length > 0)
             {
-                cueUserControl.ReaTargetCueSheet(cueUserControl.FileFullName, CueUserControl.GetEncoding(cueUserControl.CueEncoding));
+                cueUserControl.ReadTargetCueSheet(cueUserControl.FileFullName, CueUserControl.GetEncoding(cueUserControl.CueEncoding));
             }
         }
 
@@ -111,7 +111,7 @@ namespace PelviTec.EasyCue
         {
             if (e.RowIndex >= 0)
             {
-                cueUserControl.ReaTargetCueSheet((string)((DataRowView)fileBindingSource[e.RowIndex])["FilePath"]);
+                cueUserControl.ReadTargetCueSheet((string)((DataRowView)fileBindingSource[e.RowIndex])["FilePath"]);
             }
         }
 
