@@ -12,16 +12,16 @@ namespace PelviTec.EasyCue.Common
 		#region IsSelectedColumn Controls ..
 		// IsSelected column.
 		private System.Windows.Forms.GroupBox groupBox1;
-		private System.Windows.Forms.CheckBox APEFileTypeIsSeleted;
-		private System.Windows.Forms.CheckBox WMAFileTypeIsSeleted;
-		private System.Windows.Forms.CheckBox WAVEFileTypeIsSeleted;
-		private System.Windows.Forms.CheckBox MP3FileTypeIsSeleted;
+		private System.Windows.Forms.CheckBox APEFileTypeIsSelected;
+		private System.Windows.Forms.CheckBox WMAFileTypeIsSelected;
+		private System.Windows.Forms.CheckBox WAVEFileTypeIsSelected;
+		private System.Windows.Forms.CheckBox MP3FileTypeIsSelected;
 		#endregion
 
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Button Apply_FileType;
 		private System.Windows.Forms.Button Cancel_ExportFileType;
-		private System.Windows.Forms.CheckBox FLACFileTypeIsSeleted;
+		private System.Windows.Forms.CheckBox FLACFileTypeIsSelected;
 
 		#region Constructor
 
@@ -42,8 +42,8 @@ namespace PelviTec.EasyCue.Common
 		/// </summary>
 		public bool MP3
 		{
-			get{return MP3FileTypeIsSeleted.Checked;}
-			set{MP3FileTypeIsSeleted.Checked = value;}
+			get{return MP3FileTypeIsSelected.Checked;}
+			set{MP3FileTypeIsSelected.Checked = value;}
 		}
 
 		/// <summary>
@@ -51,8 +51,8 @@ namespace PelviTec.EasyCue.Common
 		/// </summary>
 		public bool WAVE
 		{
-			get{return WAVEFileTypeIsSeleted.Checked;}
-			set{WAVEFileTypeIsSeleted.Checked = value;}
+			get{return WAVEFileTypeIsSelected.Checked;}
+			set{WAVEFileTypeIsSelected.Checked = value;}
 		}
 
 		/// <summary>
@@ -60,8 +60,8 @@ namespace PelviTec.EasyCue.Common
 		/// </summary>
 		public bool WMA
 		{
-			get{return WMAFileTypeIsSeleted.Checked;}
-			set{WMAFileTypeIsSeleted.Checked = value;}
+			get{return WMAFileTypeIsSelected.Checked;}
+			set{WMAFileTypeIsSelected.Checked = value;}
 		}
 
 		/// <summary>
@@ -69,8 +69,8 @@ namespace PelviTec.EasyCue.Common
 		/// </summary>
 		public bool APE
 		{
-			get{return APEFileTypeIsSeleted.Checked;}
-			set{APEFileTypeIsSeleted.Checked = value;}
+			get{return APEFileTypeIsSelected.Checked;}
+			set{APEFileTypeIsSelected.Checked = value;}
 		}
 
 		/// <summary>
@@ -78,8 +78,8 @@ namespace PelviTec.EasyCue.Common
 		/// </summary>
 		public bool FLAC
 		{
-			get{return FLACFileTypeIsSeleted.Checked;}
-			set{FLACFileTypeIsSeleted.Checked = value;}
+			get{return FLACFileTypeIsSelected.Checked;}
+			set{FLACFileTypeIsSelected.Checked = value;}
 		}
 
 		#endregion
