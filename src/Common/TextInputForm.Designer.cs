@@ -8,16 +8,16 @@ namespace PelviTec.EasyCue.Common
 		private void InitializeComponent()
 		{
 			this.SelectedLabel = new GroupBox();
-			this.label = new TextBox();
+			this.txtInput = new TextBox();
 			this.Apply = new Button();
 			this.Cancel = new Button();
 			this.SuspendLayout();
 			this.SelectedLabel.Location = new Point(12, 8);
 			this.SelectedLabel.Size = new Size(230, 50);
 			this.SelectedLabel.Text = "Time (mm:ss:ff)";
-			this.SelectedLabel.Controls.Add(this.label);
-			this.label.Location = new Point(10, 20);
-			this.label.Size = new Size(210, 20);
+			this.SelectedLabel.Controls.Add(this.txtInput);
+			this.txtInput.Location = new Point(10, 20);
+			this.txtInput.Size = new Size(210, 20);
 			this.Apply.Location = new Point(86, 66);
 			this.Apply.Text = "OK";
 			this.Apply.Click += new System.EventHandler(this.OK_Click);

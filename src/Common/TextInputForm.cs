@@ -12,7 +12,7 @@ namespace PelviTec.EasyCue.Common
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Button Cancel;
 		private System.Windows.Forms.Button Apply;
-		private System.Windows.Forms.TextBox label;
+		private System.Windows.Forms.TextBox txtInput;
 		private System.Windows.Forms.GroupBox SelectedLabel;
 
 		public TextInputForm()
@@ -32,11 +32,11 @@ namespace PelviTec.EasyCue.Common
 		{
 			set
 			{
-				this.label.Text = value;
+				this.txtInput.Text = value;
 			}
 			get
 			{
-				return this.label.Text;
+				return this.txtInput.Text;
 			}
 		}
 		#endregion
